@@ -11,7 +11,7 @@ namespace ClassLibraryWave
     { 
         private double[] z1, z2;
 
-        public void Set(double waveH, double waveL, double waveT, double waveDepth,
+        public override void Set(double waveH, double waveL, double waveT, double waveDepth,
               int nPoint = 40, int nWave = 4)
         {
             base.Set(waveH, waveL, waveT, waveDepth, nPoint, nWave);
@@ -20,7 +20,7 @@ namespace ClassLibraryWave
             z2 = new double[nPoint * nWave + 1];   // Set 특성
         }
 
-        public void Calc(double t)
+        public override void Calc(double t)
         {
             this.t = t;
 
@@ -37,7 +37,7 @@ namespace ClassLibraryWave
                 z[i] = z1[i] + z2[i];
             }
         }
-        public void Show(Chart chart1)
+        public override void Show(Chart chart1)
         {
             chart1.Series[0].Points.Clear();  // A right heading wave
             for (int i = 0; i < nPoint * nWave + 1; i++)
