@@ -28,6 +28,15 @@ namespace Example
             }
         }
 
+        static void Draw(string title, Wave wave, int nSeries, int nWave)
+        {
+            var chart = NewChart(nSeries);
+            wave.Set(2, 10, 8, 8, 40, nWave);
+            wave.Calc(1);
+            wave.Show(chart);
+            Print(title, chart);
+        }
+
         static void Main()
         {
             var marching = new MarchingWave();
@@ -44,19 +53,8 @@ namespace Example
             }
             Print("Marching wave at t=6.9, Series[0], and particle trails, Series[1..5]", chart);
 
-            Wave standing = new StandingWave();
-            chart = NewChart(3);
-            standing.Set(2, 10, 8, 8, 40, 4);
-            standing.Calc(1);
-            standing.Show(chart);
-            Print("Standing wave at t=1: right part +3H, left part +2H, sum", chart);
-
-            Wave group = new WaveGroup();
-            chart = NewChart(4);
-            group.Set(2, 10, 8, 8, 40, 8);
-            group.Calc(1);
-            group.Show(chart);
-            Print("Wave group at t=1: two parts +3H and +2H, sum, envelope", chart);
+            Draw("Standing wave at t=1: right part +3H, left part +2H, sum", new StandingWave(), 3, 4);
+            Draw("Wave group at t=1: two parts +3H and +2H, sum, envelope", new WaveGroup(), 4, 8);
         }
     }
 }
