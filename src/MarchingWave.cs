@@ -68,8 +68,8 @@ namespace ClassLibraryWave
             for (int i = 0; i < nTraj; i++)
             {
                 // Particle rest depths are evenly spaced from the surface to the bed. With d=8 and
-                // nTraj=5 they are 0, -2, -4, -6, -8.
-                z0[i] = -i * d / (nTraj - 1);
+                // nTraj=5 they are 0, -2, -4, -6, -8. A single particle rests at the surface.
+                z0[i] = -i * d / Math.Max(nTraj - 1, 1);
             }
         }
 

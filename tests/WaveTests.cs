@@ -76,6 +76,11 @@ namespace ClassLibraryWave.Tests
             wave.ShowTraj(chart);                // the 80th point (T*10) wipes every trail
             for (int i = 1; i <= 5; i++)
                 Assert.Empty(chart.Series[i].Points);
+
+            wave.SetTraj(0.25, 1);               // a single particle rests at the surface
+            wave.CalcTraj(2);
+            wave.ShowTraj(chart);
+            AssertPoint(chart.Series[1].Points[0], 2.5, 1);
         }
 
         [Fact]
