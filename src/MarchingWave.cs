@@ -81,12 +81,12 @@ namespace ClassLibraryWave
                 // These ratios scale the orbit with depth. At z0=-d the sinh term is zero, so the
                 // bed particle only moves horizontally. At the surface the vertical swing equals
                 // a.
-                double shuk = Math.Cosh(k * (z0[i] + d));
-                double dunghye = Math.Sinh(k * (z0[i] + d));
-                double analyk = Math.Sinh(k * d);
+                double coshDepth = Math.Cosh(k * (z0[i] + d));
+                double sinhDepth = Math.Sinh(k * (z0[i] + d));
+                double sinhKd = Math.Sinh(k * d);
 
-                xt[i] = x0 - a * shuk / analyk * Math.Sin(k * x0 - w * t);
-                zt[i] = z0[i] + a * dunghye / analyk * Math.Cos(k * x0 - w * t);
+                xt[i] = x0 - a * coshDepth / sinhKd * Math.Sin(k * x0 - w * t);
+                zt[i] = z0[i] + a * sinhDepth / sinhKd * Math.Cos(k * x0 - w * t);
             }
         }
 
