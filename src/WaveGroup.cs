@@ -48,8 +48,8 @@ namespace ClassLibraryWave
             for (int i = 0; i < nPWP; i++)   // for (x=0; x < waveLength; x++)
             {
                 x[i] = dx * i;
-                z1[i] = 0.5 * H * Math.Cos(k * x[i] - w * t);  // Marching 파랑
-                z2[i] = 0.5 * H * Math.Cos(k * (1 + dk) * x[i] - w * (1 + dw) * t);
+                z1[i] = a * Math.Cos(k * x[i] - w * t);  // Marching 파랑
+                z2[i] = a * Math.Cos(k * (1 + dk) * x[i] - w * (1 + dw) * t);
                 // The sum of two close cosines equals 2a times a slow cosine of half the
                 // differences, and z3 traces that slow cosine.
                 z[i] = z1[i] + z2[i];
