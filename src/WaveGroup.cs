@@ -53,7 +53,7 @@ namespace ClassLibraryWave
                 // The sum of two close cosines equals 2a times a slow cosine of half the
                 // differences, and z3 traces that slow cosine.
                 z[i] = z1[i] + z2[i];
-                // Envelope wavenumber is k*dk/2, or 0.1k, so one group spans 20L, which is longer
+                // Envelope wavenumber is k*dk/2, or 0.1k, so its period is 10L, which is longer
                 // than the 8L drawn by default.
                 z3[i] = 2 * a * Math.Cos(k * dk / 2 * x[i] - w * dw / 2 * t);  // envelope
             }
