@@ -1,5 +1,6 @@
 using System;
-using System.Threading.Tasks;using System.Windows.Forms.DataVisualization.Charting;
+using System.Threading.Tasks;
+using System.Windows.Forms.DataVisualization.Charting;
 
 namespace ClassLibraryWave
 {
